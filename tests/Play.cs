@@ -36,6 +36,15 @@ static class Play
 		return GameObject.Find(name).transform;
 	}
 
+	/// <summary>
+	/// Sets the objects' scale to 0, as the scene held what a stage grows.
+	/// </summary>
+	public static void Empty(params string[] names)
+	{
+		foreach (string name in names)
+			At(name).localScale = new Vector2(0f, 0f);
+	}
+
 	public static bool Enabled(string name)
 	{
 		return GameObject.Find(name).GetComponent<tk2dButton>().enabled;

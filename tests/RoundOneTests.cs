@@ -54,8 +54,7 @@ public class RoundOneTests
 	public void Wood_cutting_makes_three_cuts_then_fills_three_bowls()
 	{
 		BootAt(3);
-		foreach (string name in new[] { "point1", "point2", "point3", "frnt1", "frnt22", "frnt222" })
-			At(name).localScale = new Vector2(0f, 0f);
+		Empty("point1", "point2", "point3", "frnt1", "frnt22", "frnt222");
 		Run("tap btn", "wait 1.2");
 		Assert.Equal(1.973f, At("saw").position.x, 3);
 		Run("tap saw", "wait 6", "tap saw", "wait 6");

@@ -4,12 +4,6 @@ using static Play;
 
 public class RoundTwoTests
 {
-	static void Empty(params string[] names)
-	{
-		foreach (string name in names)
-			At(name).localScale = new Vector2(0f, 0f);
-	}
-
 	[Fact]
 	public void Resin_boiling_shows_the_guide_pours_three_bowls_and_turns_four_wheels()
 	{
