@@ -376,10 +376,6 @@ namespace UnityEngine
 
 		public const float step = 0.02f;
 		public static long frame;
-		public static float time
-		{
-			get { return frame * step; }
-		}
 
 		public static readonly List<string> log = new List<string>();
 		public static Action<string> print;
