@@ -74,7 +74,7 @@ public class iTween : MonoBehaviour
 		tween.kind = kind;
 		tween.islocal = args["islocal"] is bool local && local;
 		tween.from = tween.Value();
-		tween.to = new Vector3(Axis(args, "x", tween.from.x), Axis(args, "y", tween.from.y), Axis(args, "z", tween.from.z));
+		tween.to = new Vector3(Number(args, "x", tween.from.x), Number(args, "y", tween.from.y), Number(args, "z", tween.from.z));
 		if (args["path"] is Vector3[] nodes)
 		{
 			tween.path = new Vector3[nodes.Length + 1];
@@ -82,13 +82,13 @@ public class iTween : MonoBehaviour
 			nodes.CopyTo(tween.path, 1);
 			tween.to = nodes[nodes.Length - 1];
 		}
-		tween.frames = Engine.Frames(Axis(args, "time", 1f));
+		tween.frames = Engine.Frames(Number(args, "time", 1f));
 		tween.easetype = args["easetype"] is EaseType ease ? ease : EaseType.linear;
 		tween.looptype = args["looptype"] is LoopType loop ? loop : LoopType.none;
 		tween.born = Engine.frame;
 	}
 
-	private static float Axis(Hashtable args, string key, float keep)
+	private static float Number(Hashtable args, string key, float keep)
 	{
 		return args.ContainsKey(key) ? Convert.ToSingle(args[key]) : keep;
 	}
