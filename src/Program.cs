@@ -36,7 +36,7 @@ public class Program
 		Scene<mixing_tank>(10, "", "wheel1 wheel2 wheel3 flavour blender wheel4 wheel5 next");
 		Scene<cooling_tank>(11, "", "wheel1 wheel2 handle1 handle2 btn_on next", () => GameObject.Find("cooling_tank").GetComponent<cooling_tank>().temp_text = GameObject.Find("temp_text").GetComponent<Text>());
 		Scene<adding_glycerine>(12, "", "wheel1 wheel2 glucose_pot handle_on wheel3 wheel4 next");
-		Scene<shapping_bubble>(13, "", "wheel1 wheel2 next");
+		Scene<shapping_bubble>(13, "wheel1", "wheel2 next");
 		Scene<packing>(14, "", "wheel next");
 		Scene<final_boxing>(15, "", "pack1 pack2 pack3 next", () => Path("pack_path", new Vector2(0.5f, -1f), new Vector2(2f, 0f), new Vector2(4f, 0f)));
 		Scene<end>(16, "home reply", "");

@@ -20,8 +20,6 @@ public class shapping_bubble : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		GameObject.Find ("machine_s").GetComponent<AudioSource> ().Play ();
-		GameObject.Find ("wheel1").GetComponent<tk2dButton> ().enabled = true;
-		GameObject.Find ("ind_wheel1").transform.localScale = new Vector2(1,1);
 	}
 
 	/// <summary>

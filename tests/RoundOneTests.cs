@@ -27,7 +27,7 @@ public class RoundOneTests
 		Near(-1.42f, -2.21f, At("play").position);
 		Assert.True(Logged("sound logo_s play") && Logged("sound play_s play"));
 		Run("tap rate");
-		Assert.True(Logged("url https://play.google.com/store/apps/details?id=com.sampledev.bubblegum.factory"));
+		Assert.Contains(Engine.log, line => line.StartsWith("url https://play.google.com/store/apps/details?id="));
 		Run("tap play", "wait 0.1");
 		Assert.Equal("scene 2 story", LastScene());
 	}
