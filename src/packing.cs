@@ -18,8 +18,6 @@ public class packing : MonoBehaviour
     // Use this for initialization
     void Start()
     { 
-		// This lookup is never used below; the call that matters is StartCoroutine("strt").
-		GameObject start = GameObject.Find("strt");
 		// A 4-second linear loop to -1500 degrees makes each small wheel spin constantly;
 		// wheel_rotate and wheel_stop only pause or resume these tweens.
 		iTween.RotateTo (GameObject.Find("w1"), iTween.Hash ("z", -1500f, "time", 4f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
