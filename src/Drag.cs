@@ -175,24 +175,23 @@ public class Drag : MonoBehaviour
 
 		// This is switched off on every drag frame so that only one touch moves the item.
 		Input.multiTouchEnabled = false;
-		Vector3 v = new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		// This is the item's new world position: the pointer position plus the grab offset. The
 		// target test below uses this item position, not the raw pointer. For example, if the
 		// pointer is at (2, 1) and the offset is (0.5, 0), the point (2.5, 1) is tested.
-		Vector3 curScreenPoint = Camera.main.ScreenToWorldPoint(v) + offset;
-		transform.gameObject.transform.position = curScreenPoint;
+		Vector3 curPosition = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z)) + offset;
+		transform.gameObject.transform.position = curPosition;
 
 				// The item counts as inside only when it is strictly within the target renderer's
 				// bounds. A point exactly on an edge does not count.
 				if (transform.name == "lid1")
 				{
-					if (curScreenPoint.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
+					if (curPosition.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
 					{
-						if (curScreenPoint.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
+						if (curPosition.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
 						{
-							if (curScreenPoint.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
+							if (curPosition.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
 							{
-								if (curScreenPoint.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
+								if (curPosition.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
 								{
 									// Removing this component is what locks the item in place.
 									// Destroy takes effect at the end of the frame, so the rest of
@@ -214,13 +213,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "lid2")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("lid2").GetComponent<Drag>());
 							GameObject.Find("ind_lid2").transform.localScale = new Vector2(0f, 0f);
@@ -235,13 +234,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "lid3")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct3").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct3").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct3").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct3").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct3").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct3").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct3").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct3").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("lid3").GetComponent<Drag>());
 							GameObject.Find("ind_lid3").transform.localScale = new Vector2(0f, 0f);
@@ -258,13 +257,13 @@ public class Drag : MonoBehaviour
 		// method on boxing.
 		if (transform.name == "bowl1")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl1").GetComponent<Drag>());
 							GameObject.Find("ind_bowl1").transform.localScale = new Vector2(0f, 0f);
@@ -278,13 +277,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl2")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl2").GetComponent<Drag>());
 							GameObject.Find("ind_bowl1").transform.localScale = new Vector2(0f, 0f);
@@ -298,13 +297,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl3")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl3").GetComponent<Drag>());
 							GameObject.Find("ind_bowl1").transform.localScale = new Vector2(0f, 0f);
@@ -318,13 +317,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl4")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct1").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct1").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl4").GetComponent<Drag>());
 							GameObject.Find("ind_bowl1").transform.localScale = new Vector2(0f, 0f);
@@ -338,13 +337,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl5")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl5").GetComponent<Drag>());
 							GameObject.Find("ind_bowl2").transform.localScale = new Vector2(0f, 0f);
@@ -358,13 +357,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl6")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl6").GetComponent<Drag>());
 							GameObject.Find("ind_bowl2").transform.localScale = new Vector2(0f, 0f);
@@ -378,13 +377,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl7")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl7").GetComponent<Drag>());
 							GameObject.Find("ind_bowl2").transform.localScale = new Vector2(0f, 0f);
@@ -398,13 +397,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "bowl8")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("bowl8").GetComponent<Drag>());
 							GameObject.Find("ind_bowl2").transform.localScale = new Vector2(0f, 0f);
@@ -420,13 +419,13 @@ public class Drag : MonoBehaviour
 		// Both packets use rct2 as their target and report to truck_loading.
 		if (transform.name == "packet1")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("packet1").GetComponent<Drag>());
 							GameObject.Find("arrow").transform.localScale = new Vector2(0f, 0f);
@@ -440,13 +439,13 @@ public class Drag : MonoBehaviour
 
 		if (transform.name == "packet2")
 		{
-			if (curScreenPoint.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
+			if (curPosition.x > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.x)
 			{
-				if (curScreenPoint.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
+				if (curPosition.x < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.x)
 				{
-					if (curScreenPoint.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
+					if (curPosition.y > GameObject.Find("rct2").GetComponent<Renderer>().bounds.min.y)
 					{
-						if (curScreenPoint.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
+						if (curPosition.y < GameObject.Find("rct2").GetComponent<Renderer>().bounds.max.y)
 						{
 							Destroy(GameObject.Find("packet2").GetComponent<Drag>());
 							GameObject.Find("arrow").transform.localScale = new Vector2(0f, 0f);
