@@ -12,11 +12,11 @@ public class shapping_bubble : MonoBehaviour {
 	/// Taps on wheel1 so far; each value from 1 to 4 starts one round, and any later tap starts
 	/// nothing.
 	/// </summary>
-	private int count;
+	private int wheel1_count;
 	/// <summary>
-	/// Taps on wheel2 so far, read the same way as count; the fourth round ends the scene.
+	/// Taps on wheel2 so far, read the same way as wheel1_count; the fourth round ends the scene.
 	/// </summary>
-	private int count1;
+	private int wheel2_count;
 	// Use this for initialization
 	void Start () {
 		GameObject.Find ("machine_s").GetComponent<AudioSource> ().Play ();
@@ -24,29 +24,29 @@ public class shapping_bubble : MonoBehaviour {
 
 	/// <summary>
 	/// Tap handler for wheel1, reached by name through the tk2dButton message. Disabling the button
-	/// before the coroutine starts keeps a second tap from raising count mid-round.
+	/// before the coroutine starts keeps a second tap from raising wheel1_count mid-round.
 	/// </summary>
 	void wheel1()
 	{
-		count++;
-		if (count == 1) {
+		wheel1_count++;
+		if (wheel1_count == 1) {
 			GameObject.Find("wheel1").GetComponent<tk2dButton> ().enabled = false;
 			// Scaling the indicator to zero hides it without deactivating it, so GameObject.Find
 			// can still reach it later.
 			GameObject.Find("ind_wheel1").transform.localScale = new Vector2(0,0);
 			StartCoroutine("wheel1_action1");
 		}
-		if (count == 2) {
+		if (wheel1_count == 2) {
 			GameObject.Find("wheel1").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel1").transform.localScale = new Vector2(0,0);
 			StartCoroutine ("wheel1_action2");
 		}
-		if (count == 3) {
+		if (wheel1_count == 3) {
 			GameObject.Find("wheel1").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel1").transform.localScale = new Vector2(0,0);
 			StartCoroutine ("wheel1_action3");
 		}
-		if (count == 4) {
+		if (wheel1_count == 4) {
 			GameObject.Find("wheel1").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel1").transform.localScale = new Vector2(0,0);
 			StartCoroutine ("wheel1_action4");
@@ -114,23 +114,23 @@ public class shapping_bubble : MonoBehaviour {
 	/// </summary>
 	void wheel2()
 	{
-		count1++;
-		if (count1 == 1) {
+		wheel2_count++;
+		if (wheel2_count == 1) {
 			GameObject.Find("wheel2").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel2").transform.localScale = new Vector2(0,0);
 			StartCoroutine("wheel2_action1");
 		}
-		if (count1 == 2) {
+		if (wheel2_count == 2) {
 			GameObject.Find("wheel2").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel2").transform.localScale = new Vector2(0,0);
 			StartCoroutine ("wheel2_action2");
 		}
-		if (count1 == 3) {
+		if (wheel2_count == 3) {
 			GameObject.Find("wheel2").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel2").transform.localScale = new Vector2(0,0);
 			StartCoroutine ("wheel2_action3");
 		}
-		if (count1 == 4) {
+		if (wheel2_count == 4) {
 			GameObject.Find("wheel2").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find("ind_wheel2").transform.localScale = new Vector2(0,0);
 			StartCoroutine ("wheel2_action4");

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using UnityEngine.SceneManagement;
 public class wood_cutting : MonoBehaviour
 {
-	private int count;
-	private int count1;
+	private int saw_count;
+	private int wheel_count;
 	// Use this for initialization
 	void Start ()
 	{
@@ -43,28 +43,28 @@ public class wood_cutting : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Each tap on the saw raises count and runs the matching cut: the first tap runs action1, the
-	/// second action2, the third action3. From the fourth tap on, count matches no branch and
+	/// Each tap on the saw raises saw_count and runs the matching cut: the first tap runs action1, the
+	/// second action2, the third action3. From the fourth tap on, saw_count matches no branch and
 	/// nothing happens.
 	/// </summary>
 	IEnumerator saw_action ()
 	{
 		yield return new WaitForSeconds (0.1f);
-		count++;
+		saw_count++;
 
-		if (count == 1) {
+		if (saw_count == 1) {
 			GameObject.Find ("saw").GetComponent<tk2dButton> ().enabled = false;
 			iTween.Pause (GameObject.Find ("saw"));
 			StartCoroutine ("action1");
 		}
 
-		if (count == 2) {
+		if (saw_count == 2) {
 			GameObject.Find ("saw").GetComponent<tk2dButton> ().enabled = false;
 			iTween.Pause (GameObject.Find ("saw"));
 			StartCoroutine ("action2");
 		}
 
-		if (count == 3) {
+		if (saw_count == 3) {
 			GameObject.Find ("saw").GetComponent<tk2dButton> ().enabled = false;
 			iTween.Pause (GameObject.Find ("saw"));
 			StartCoroutine ("action3");
@@ -173,25 +173,25 @@ public class wood_cutting : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Called by the wheel button. count1 picks the turn in the same way count picks the cut, and
+	/// Called by the wheel button. wheel_count picks the turn in the same way saw_count picks the cut, and
 	/// the button stays disabled until the running turn finishes.
 	/// </summary>
 	public void wheel ()
 	{
-		count1++;
-		if (count1 == 1) {
+		wheel_count++;
+		if (wheel_count == 1) {
 			GameObject.Find ("wheel").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find ("ind_wheel").transform.localScale = new Vector2 (0f, 0f);
 			StartCoroutine ("wheel_action1");
 		}
 
-		if (count1 == 2) {
+		if (wheel_count == 2) {
 			GameObject.Find ("wheel").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find ("ind_wheel").transform.localScale = new Vector2 (0f, 0f);
 			StartCoroutine ("wheel_action2");
 		}
 
-		if (count1 == 3) {
+		if (wheel_count == 3) {
 			GameObject.Find ("wheel").GetComponent<tk2dButton> ().enabled = false;
 			GameObject.Find ("ind_wheel").transform.localScale = new Vector2 (0f, 0f);
 			StartCoroutine ("wheel_action3");
