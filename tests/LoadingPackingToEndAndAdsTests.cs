@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-public class RoundThreeTests
+public class LoadingPackingToEndAndAdsTests
 {
 	[Fact]
 	public void Loading_shows_the_loaded_interstitial_then_loads_a_new_one_and_opens_the_next_stage()

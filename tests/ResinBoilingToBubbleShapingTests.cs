@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-public class RoundTwoTests
+public class ResinBoilingToBubbleShapingTests
 {
 	[Fact]
 	public void Resin_boiling_shows_the_guide_pours_three_bowls_and_turns_four_wheels()

@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-public class RoundOneTests
+public class MenuToTrainJourneyTests
 {
 	[Fact]
 	public void Start_plays_the_menu_and_story_into_loading_and_wood_cutting()
