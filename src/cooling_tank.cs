@@ -67,7 +67,7 @@ public class cooling_tank : MonoBehaviour
     IEnumerator handle1_action()
     {
         yield return new WaitForSeconds(0.1f);
-        // handle11 and handle2 2 stand in for the pulled handles; the original handle is hidden by
+        // handle11 and handle22 stand in for the pulled handles; the original handle is hidden by
         // scaling it to 0.
         GameObject.Find("handle11").transform.localScale = new Vector2(1, 1);
         GameObject.Find("handle1").transform.localScale = new Vector2(0, 0);
